@@ -208,9 +208,9 @@ public class SelectMe : MonoBehaviour {
 		Buy3PrePos = Buy3.transform.position;  
 		
 		
-		// Next opens and Prev closes again only through ResetNext and ResetPrev, 2 seconds after
-		// each press. This stops a second press while a walk tween is still running.
-		NextActive = false;
+		// Next and Prev start open. Each press shuts its button, and ResetNext and ResetPrev open it
+		// again 2 seconds later. This stops a second press while a walk tween is still running.
+		NextActive = true;
 		PrevActive = true;
 		
 		TempDino1 = false;
@@ -252,8 +252,8 @@ public class SelectMe : MonoBehaviour {
 	void Update () {
 		
 			
-		// Update handles only the back button. A press here also stores "Menu" under "ComeFrom"
-		// for the next scene to read.
+		// Update handles the back button and then every button through InputActions. A back press
+		// here also stores "Menu" under "ComeFrom" for the next scene to read.
 		if(Back.GetScreenRect().Contains(Input.mousePosition))
 		{		
 			if(Input.GetMouseButtonDown(0))
@@ -263,6 +263,7 @@ public class SelectMe : MonoBehaviour {
 				Application.LoadLevel("Menu");
 			}	
 		} 	//back button
+		InputActions();
 		
 	}
  
@@ -477,13 +478,18 @@ public class SelectMe : MonoBehaviour {
  	/// <summary>
  	/// Shows the price tag only for the current index and hides the other three. If the saved score
  	/// already meets that index's threshold, the tag is hidden again at once. Index 1 has no tag
- 	/// and changes nothing here.
+ 	/// and hides crocodile 2's, the one a Prev press back to it can leave up.
  	/// </summary>
  	void CoinsDelay()
 	{
 	
 		 Debug.Log("coins text is destroyed");
 		 
+		 	if(CurrentnIndex == 1)
+	 	 	{
+	 	 		Dino2Coins.gameObject.SetActive(false);
+	 	 	}
+	 	 	
 		 	if(CurrentnIndex == 2)
 	 	 	{
 	 	 		Dino2Coins.gameObject.SetActive(true);
