@@ -213,6 +213,9 @@ public class SelectMe : MonoBehaviour {
 		NextActive = true;
 		PrevActive = true;
 		
+		// The screen opens with crocodile 1 on show.
+		CurrentnIndex = 1;
+		
 		TempDino1 = false;
 		TempDino2 = false;
 		TempDino3 = false;
@@ -293,6 +296,7 @@ public class SelectMe : MonoBehaviour {
 					CurrentnIndex++;
 					MoveDino();			
 					TempDino1 = false;
+					Selected.gameObject.SetActive(false);
 					// The price tag waits 2 seconds, until the walk has mostly played out, and
 					// then shows only for the crocodile now on show.
 					Invoke("CoinsDelay",2);
@@ -312,6 +316,7 @@ public class SelectMe : MonoBehaviour {
 					Debug.Log("current index in prev button"+ CurrentnIndex);
 					MoveDinoBack();				
 					TempDino1 = false;
+					Selected.gameObject.SetActive(false);
 					Invoke("CoinsDelay",2);
 					PrevActive = false;
 					Invoke("ResetPrev",2);
@@ -360,7 +365,7 @@ public class SelectMe : MonoBehaviour {
 	 	 			Debug.Log("crocodile 5 is selected");
 					Loading.LevelToGo = "LevelSelection";
     				Application.LoadLevel("Loading");
-    				PlayerPrefs.SetInt("totalscore", PlayerPrefs.GetInt("totalscore") -124999 );
+    				PlayerPrefs.SetInt("totalscore", PlayerPrefs.GetInt("totalscore") -25000 );
 	 	 		}
 	 	 		
 	 	 		if(CurrentnIndex == 5 &&  PlayerPrefs.GetInt("totalscore")> 124999 && Selected.gameObject.activeInHierarchy)
@@ -386,35 +391,40 @@ public class SelectMe : MonoBehaviour {
  		
  		
  		// Shows the short-of-points warning for the crocodile on show. DestroyTheText hides it
- 		// again one second later.
+ 		// again one second later. When the score is not short, the crocodile is chosen: Selected shows.
  		if(Select.GetScreenRect().Contains(Input.mousePosition))
 	 	 {
 	 	 	
-	 	 	if(CurrentnIndex == 2 && PlayerPrefs.GetInt("totalscore")<24999)
+	 	 	if(CurrentnIndex == 2 && PlayerPrefs.GetInt("totalscore")<25000)
 	 	 	{
 	 	 		NotEnoufghCoins.gameObject.SetActive(true);
 	 	 		StartCoroutine( DestroyTheText());
 	 	 	}
 	 	 	
-	 	 	if(CurrentnIndex == 3 && PlayerPrefs.GetInt("totalscore") <49999)
+	 	 	if(CurrentnIndex == 3 && PlayerPrefs.GetInt("totalscore") <50000)
 	 	 	{
 	 	 		
 	 	 		NotEnoufghCoins.gameObject.SetActive(true);
 	 	 		StartCoroutine( DestroyTheText());
 	 	 	}
 	 	 	
-	 	 	if(CurrentnIndex == 4 && PlayerPrefs.GetInt("totalscore") < 99999)
+	 	 	if(CurrentnIndex == 4 && PlayerPrefs.GetInt("totalscore") < 100000)
 	 	 	{
 	 	 		
 	 	 		NotEnoufghCoins.gameObject.SetActive(true);
 	 	 		StartCoroutine( DestroyTheText());
 	 	 	}
 	 	 	
-	 	 	if(CurrentnIndex == 5 && PlayerPrefs.GetInt("totalscore")<124999)
+	 	 	if(CurrentnIndex == 5 && PlayerPrefs.GetInt("totalscore")<125000)
 	 	 	{
 	 	 		
 	 	 		NotEnoufghCoins.gameObject.SetActive(true);
 	 	 		StartCoroutine( DestroyTheText());
+	 	 	}
+	 	 	
+	 	 	if(!NotEnoufghCoins.gameObject.activeInHierarchy)
+	 	 	{
+	 	 		Selected.gameObject.SetActive(true);
 	 	 	}
 	 	 } //Select haveNot enough coins
 	 	 // Slides every store element back to the positions recorded in Start, all with the same
