@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -29,5 +30,98 @@ public class SelectMeTests
 		Assert.True(scene.Click("Back"));
 		Assert.Equal("Menu", scene.LoadedScene);
 		Assert.Equal("Menu", PlayerPrefs.GetString("ComeFrom"));
+	}
+
+	[Fact]
+	public void NextWalksTheNextCrocodileInAndStaysShutForTwoSeconds()
+	{
+		var scene = Open(1000);
+		Assert.True(scene.Click("Next", 1));
+		Assert.True(scene.Click("Next"));
+		Assert.Equal(SelectScene.ExitSpot, scene.Croc(1).transform.position);
+		Assert.Equal(SelectScene.WalkSpot, scene.Croc(2).transform.position);
+		Assert.Equal(SelectScene.StartSpot, scene.Croc(3).transform.position);
+		Assert.True(SelectScene.Up(scene.Select.Dino2Coins));
+		Assert.False(SelectScene.Up(scene.Select.Dino3Coins));
+	}
+
+	[Fact]
+	public void PriceTagStaysDownWhenTheScoreReachesTheThreshold()
+	{
+		var scene = Open(25000);
+		scene.Click("Next");
+		Assert.False(SelectScene.Up(scene.Select.Dino2Coins));
+	}
+
+	[Fact]
+	public void PrevRunsTheCrocodileBackInAndTakesDownTheTag()
+	{
+		var scene = Open(1000);
+		scene.Click("Next");
+		scene.Click("Prev");
+		Assert.Equal(SelectScene.WalkSpot, scene.Croc(1).transform.position);
+		Assert.True(scene.Croc(1, "dinoanim").animation.IsPlaying("run"));
+		Assert.Equal(SelectScene.ExitSpot, scene.Croc(2).transform.position);
+		Assert.False(SelectScene.Up(scene.Select.Dino2Coins));
+	}
+
+	[Fact]
+	public void SelectWhenShortWarnsThenOpensTheStoreAndParksTheButtons()
+	{
+		var scene = Open(1000);
+		scene.Click("Next");
+		scene.Click("Select", 0.5f);
+		Assert.True(SelectScene.Up(scene.Select.NotEnoufghCoins));
+		scene.Run(3);
+		Assert.False(SelectScene.Up(scene.Select.NotEnoufghCoins));
+		Assert.False(SelectScene.Up(scene.Select.Selected));
+		Assert.Equal(new Vector3(0.05f, 0.8f, 0), scene.Select.HomeStore.transform.position);
+		Assert.All(scene.Store, t => Assert.True(SelectScene.OnScreen(t)));
+		Assert.All(new[] { "Back", "Prev", "Next", "Select", "Continue" }, b => Assert.False(SelectScene.OnScreen(scene.Texture(b))));
+	}
+
+	[Fact]
+	public void HomeStoreSpringsThePanelBackToWhereStartFoundIt()
+	{
+		var scene = Open(1000);
+		var home = scene.Store.Select(t => t.transform.position).ToArray();
+		scene.Click("Next");
+		scene.Click("Select");
+		Assert.True(scene.Click("HomeStore"));
+		Assert.Equal(home, scene.Store.Select(t => t.transform.position));
+	}
+
+	[Fact]
+	public void SelectThenContinueTakesCrocodileOneToLoading()
+	{
+		var scene = Open(1000);
+		scene.Click("Select");
+		Assert.True(SelectScene.Up(scene.Select.Selected));
+		scene.Click("Continue");
+		Assert.Equal("Loading", scene.LoadedScene);
+		Assert.Equal("Croc1", SelectMe.SelectedCroc);
+		Assert.Equal("LevelSelection", Loading.LevelToGo);
+		Assert.Equal(1000, PlayerPrefs.GetInt("totalscore"));
+	}
+
+	[Fact]
+	public void ContinueTakesACrocodileAtItsThresholdAndRefusesOnePointBelow()
+	{
+		var taken = Open(100000);
+		taken.Click("Next"); taken.Click("Next"); taken.Click("Next");
+		taken.Click("Select");
+		taken.Click("Continue");
+		Assert.Equal("Croc4", SelectMe.SelectedCroc);
+		Assert.Equal(75000, PlayerPrefs.GetInt("totalscore"));
+
+		// Selected, shown for crocodile 1, goes down with the Next presses.
+		var refused = Open(99999);
+		refused.Click("Select");
+		refused.Click("Next"); refused.Click("Next"); refused.Click("Next");
+		refused.Click("Select");
+		Assert.False(SelectScene.Up(refused.Select.Selected));
+		Assert.False(refused.Click("Continue"));
+		Assert.Null(refused.LoadedScene);
+		Assert.Null(SelectMe.SelectedCroc);
 	}
 }
