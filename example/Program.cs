@@ -69,7 +69,7 @@ public class SelectScene
 
 	public GameObject Croc(int i, string field = "dino") => (GameObject)typeof(SelectMe).GetField(field + i).GetValue(Select);
 
-	public GUITexture Texture(string name) => (GUITexture)typeof(SelectMe).GetField(Buttons.GetValueOrDefault(name, name))?.GetValue(Select);
+	public GUITexture Texture(string name) => (GUITexture)typeof(SelectMe).GetField(Buttons.GetValueOrDefault(name, name)).GetValue(Select);
 
 	public IEnumerable<GUITexture> Store => StoreParts.Select(Texture);
 
