@@ -46,7 +46,7 @@ public class iTween : MonoBehaviour
 			from = Local ? transform.localPosition : transform.position;
 			to = new Vector3(Number("x", from.x), Number("y", from.y), Number("z", from.z));
 		}
-		float eased = run >= time ? 1 : args["easetype"] is "spring" ? Spring(run / time) : Quint(run / time);
+		float eased = args["easetype"] is "spring" ? Spring(run / time) : Quint(run / time);
 		var at = run >= time ? to : new Vector3(from.x + (to.x - from.x) * eased, from.y + (to.y - from.y) * eased, from.z + (to.z - from.z) * eased);
 		if (Local)
 			transform.localPosition = at;
