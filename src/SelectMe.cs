@@ -288,7 +288,7 @@ public class SelectMe : MonoBehaviour {
  		{
 					 		
 	 		 
-	 		if((NextButton.GetScreenRect().Contains(Input.mousePosition)) && NextActive) 
+	 		if((NextButton.GetScreenRect().Contains(Input.mousePosition)) && NextActive && CurrentnIndex < 5) 
 	 		{
 	 				AudioSource.PlayClipAtPoint(Resources.Load("Button") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
 					// Step forward first, so MoveDino sees the new index. It walks the new
@@ -308,7 +308,7 @@ public class SelectMe : MonoBehaviour {
 					
 	 		}
 	 			 		
-	 		if((PrevButton.GetScreenRect().Contains(Input.mousePosition)) && PrevActive) 
+	 		if((PrevButton.GetScreenRect().Contains(Input.mousePosition)) && PrevActive && CurrentnIndex > 1) 
 	 		{
 	 				AudioSource.PlayClipAtPoint(Resources.Load("Button") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
 					// Step back first, so MoveDinoBack sees the index it is returning to.

@@ -43,6 +43,12 @@ public class SelectMeTests
 		Assert.Equal(SelectScene.StartSpot, scene.Croc(3).transform.position);
 		Assert.True(SelectScene.Up(scene.Select.Dino2Coins));
 		Assert.False(SelectScene.Up(scene.Select.Dino3Coins));
+
+		// Past crocodile 5 Next does nothing, so one Prev brings crocodile 4 back.
+		var last = Open(1000);
+		for (int i = 0; i < 5; i++) last.Click("Next");
+		last.Click("Prev");
+		Assert.Equal(SelectScene.WalkSpot, last.Croc(4).transform.position);
 	}
 
 	[Fact]
@@ -63,6 +69,12 @@ public class SelectMeTests
 		Assert.True(scene.Croc(1, "dinoanim").animation.IsPlaying("run"));
 		Assert.Equal(SelectScene.ExitSpot, scene.Croc(2).transform.position);
 		Assert.False(SelectScene.Up(scene.Select.Dino2Coins));
+
+		// Before crocodile 1 Prev does nothing, so one Next brings crocodile 2 in.
+		var first = Open(1000);
+		first.Click("Prev");
+		first.Click("Next");
+		Assert.Equal(SelectScene.WalkSpot, first.Croc(2).transform.position);
 	}
 
 	[Fact]
