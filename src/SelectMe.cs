@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Character select screen. CurrentnIndex runs 1 to 5 and picks which crocodile is on show; each
+/// Character select screen. CurrentIndex runs 1 to 5 and picks which crocodile is on show; each
 /// has a walk-in spot, an exit spot and a saved start spot, and indexes 2 to 5 carry a score price.
 /// </summary>
 public class SelectMe : MonoBehaviour {
@@ -35,7 +35,7 @@ public class SelectMe : MonoBehaviour {
 	/// </summary>
 	public static string SelectedCroc;
 	
-	private int  CurrentnIndex;
+	private int  CurrentIndex;
 	
 	public GameObject dino1;
 	public GameObject dino2;
@@ -214,7 +214,7 @@ public class SelectMe : MonoBehaviour {
 		PrevActive = true;
 		
 		// The screen opens with crocodile 1 on show.
-		CurrentnIndex = 1;
+		CurrentIndex = 1;
 		
 		TempDino1 = false;
 		TempDino2 = false;
@@ -288,12 +288,12 @@ public class SelectMe : MonoBehaviour {
  		{
 					 		
 	 		 
-	 		if((NextButton.GetScreenRect().Contains(Input.mousePosition)) && NextActive && CurrentnIndex < 5) 
+	 		if((NextButton.GetScreenRect().Contains(Input.mousePosition)) && NextActive && CurrentIndex < 5) 
 	 		{
 	 				AudioSource.PlayClipAtPoint(Resources.Load("Button") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
 					// Step forward first, so MoveDino sees the new index. It walks the new
 					// crocodile in and sends the previous one to its exit spot.
-					CurrentnIndex++;
+					CurrentIndex++;
 					MoveDino();			
 					TempDino1 = false;
 					Selected.gameObject.SetActive(false);
@@ -308,12 +308,12 @@ public class SelectMe : MonoBehaviour {
 					
 	 		}
 	 			 		
-	 		if((PrevButton.GetScreenRect().Contains(Input.mousePosition)) && PrevActive && CurrentnIndex > 1) 
+	 		if((PrevButton.GetScreenRect().Contains(Input.mousePosition)) && PrevActive && CurrentIndex > 1) 
 	 		{
 	 				AudioSource.PlayClipAtPoint(Resources.Load("Button") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
 					// Step back first, so MoveDinoBack sees the index it is returning to.
-					CurrentnIndex = CurrentnIndex - 1;
-					Debug.Log("current index in prev button"+ CurrentnIndex);
+					CurrentIndex = CurrentIndex - 1;
+					Debug.Log("current index in prev button"+ CurrentIndex);
 					MoveDinoBack();				
 					TempDino1 = false;
 					Selected.gameObject.SetActive(false);
@@ -332,7 +332,7 @@ public class SelectMe : MonoBehaviour {
 	 	 	
 	 	 	 	// Each index needs Selected to be active. Indexes 2 to 5 also need a saved score
 	 	 	 	// above their threshold; for index 2, ">24999" means at least 25000.
-	 	 	 	if(CurrentnIndex == 1 && Selected.gameObject.activeInHierarchy)
+	 	 	 	if(CurrentIndex == 1 && Selected.gameObject.activeInHierarchy)
 	 	 		{
 	 	 			SelectedCroc = "Croc1";
 	 	 			Loading.LevelToGo = "LevelSelection";
@@ -341,7 +341,7 @@ public class SelectMe : MonoBehaviour {
     				Application.LoadLevel("Loading");
 	 	 		}
 		 	 	
-		 	 	if(CurrentnIndex == 2 && PlayerPrefs.GetInt("totalscore")>24999 && Selected.gameObject.activeInHierarchy)
+		 	 	if(CurrentIndex == 2 && PlayerPrefs.GetInt("totalscore")>24999 && Selected.gameObject.activeInHierarchy)
 	 	 		{
 	 	 			SelectedCroc = "Croc2";
 	 	 			Debug.Log("crocodile 2 is selected");
@@ -350,7 +350,7 @@ public class SelectMe : MonoBehaviour {
     				 PlayerPrefs.SetInt("totalscore", PlayerPrefs.GetInt("totalscore") -25000 );
 	 	 		}
 	 	  
-		 		if(CurrentnIndex == 3 && PlayerPrefs.GetInt("totalscore")> 49999 && Selected.gameObject.activeInHierarchy)
+		 		if(CurrentIndex == 3 && PlayerPrefs.GetInt("totalscore")> 49999 && Selected.gameObject.activeInHierarchy)
 	 	 		{
 	 	 			SelectedCroc = "Croc3";
 	 	 			Debug.Log("crocodile 5 is selected");
@@ -359,7 +359,7 @@ public class SelectMe : MonoBehaviour {
     				PlayerPrefs.SetInt("totalscore", PlayerPrefs.GetInt("totalscore") -25000 );
 	 	 		}
 	 	 		
-	 	 		if(CurrentnIndex == 4 && PlayerPrefs.GetInt("totalscore")> 99999 && Selected.gameObject.activeInHierarchy )
+	 	 		if(CurrentIndex == 4 && PlayerPrefs.GetInt("totalscore")> 99999 && Selected.gameObject.activeInHierarchy )
 	 	 		{
 	 	 			SelectedCroc = "Croc4";
 	 	 			Debug.Log("crocodile 5 is selected");
@@ -368,7 +368,7 @@ public class SelectMe : MonoBehaviour {
     				PlayerPrefs.SetInt("totalscore", PlayerPrefs.GetInt("totalscore") -25000 );
 	 	 		}
 	 	 		
-	 	 		if(CurrentnIndex == 5 &&  PlayerPrefs.GetInt("totalscore")> 124999 && Selected.gameObject.activeInHierarchy)
+	 	 		if(CurrentIndex == 5 &&  PlayerPrefs.GetInt("totalscore")> 124999 && Selected.gameObject.activeInHierarchy)
 	 	 		{
 	 	 			SelectedCroc = "Croc5";
 	 	 			Debug.Log("crocodile 5 is selected");
@@ -395,27 +395,27 @@ public class SelectMe : MonoBehaviour {
  		if(Select.GetScreenRect().Contains(Input.mousePosition))
 	 	 {
 	 	 	
-	 	 	if(CurrentnIndex == 2 && PlayerPrefs.GetInt("totalscore")<25000)
+	 	 	if(CurrentIndex == 2 && PlayerPrefs.GetInt("totalscore")<25000)
 	 	 	{
 	 	 		NotEnoufghCoins.gameObject.SetActive(true);
 	 	 		StartCoroutine( DestroyTheText());
 	 	 	}
 	 	 	
-	 	 	if(CurrentnIndex == 3 && PlayerPrefs.GetInt("totalscore") <50000)
-	 	 	{
-	 	 		
-	 	 		NotEnoufghCoins.gameObject.SetActive(true);
-	 	 		StartCoroutine( DestroyTheText());
-	 	 	}
-	 	 	
-	 	 	if(CurrentnIndex == 4 && PlayerPrefs.GetInt("totalscore") < 100000)
+	 	 	if(CurrentIndex == 3 && PlayerPrefs.GetInt("totalscore") <50000)
 	 	 	{
 	 	 		
 	 	 		NotEnoufghCoins.gameObject.SetActive(true);
 	 	 		StartCoroutine( DestroyTheText());
 	 	 	}
 	 	 	
-	 	 	if(CurrentnIndex == 5 && PlayerPrefs.GetInt("totalscore")<125000)
+	 	 	if(CurrentIndex == 4 && PlayerPrefs.GetInt("totalscore") < 100000)
+	 	 	{
+	 	 		
+	 	 		NotEnoufghCoins.gameObject.SetActive(true);
+	 	 		StartCoroutine( DestroyTheText());
+	 	 	}
+	 	 	
+	 	 	if(CurrentIndex == 5 && PlayerPrefs.GetInt("totalscore")<125000)
 	 	 	{
 	 	 		
 	 	 		NotEnoufghCoins.gameObject.SetActive(true);
@@ -495,12 +495,12 @@ public class SelectMe : MonoBehaviour {
 	
 		 Debug.Log("coins text is destroyed");
 		 
-		 	if(CurrentnIndex == 1)
+		 	if(CurrentIndex == 1)
 	 	 	{
 	 	 		Dino2Coins.gameObject.SetActive(false);
 	 	 	}
 	 	 	
-		 	if(CurrentnIndex == 2)
+		 	if(CurrentIndex == 2)
 	 	 	{
 	 	 		Dino2Coins.gameObject.SetActive(true);
 	 	 		Dino3Coins.gameObject.SetActive(false);
@@ -513,7 +513,7 @@ public class SelectMe : MonoBehaviour {
 	 	 		}
 	 	 	}
 	 	 	
-	 	 	if(CurrentnIndex == 3)
+	 	 	if(CurrentIndex == 3)
 	 	 	{
 	 	 		 	// Clears the previous crocodile's temp flag as the view moves past it.
 	 	 		 	TempDino2 = false;
@@ -528,7 +528,7 @@ public class SelectMe : MonoBehaviour {
 	 	 		}
 	 	 	}
 	 	 	
-	 	 	if(CurrentnIndex == 4)
+	 	 	if(CurrentIndex == 4)
 	 	 	{
 	 	 		 	TempDino3 = false;
 	 	 		Dino2Coins.gameObject.SetActive(false);
@@ -541,7 +541,7 @@ public class SelectMe : MonoBehaviour {
 	 	 		}
 	 	 	}
 	 	 	
-	 	 	if(CurrentnIndex == 5)
+	 	 	if(CurrentIndex == 5)
 	 	 	{
 	 	 		 	TempDino4 = false;
 	 	 		Dino2Coins.gameObject.SetActive(false);
@@ -606,7 +606,7 @@ public class SelectMe : MonoBehaviour {
 	/// </summary>
 	void MoveDino()
 	 {
-	 	if(CurrentnIndex == 1)
+	 	if(CurrentIndex == 1)
 	 	{
 	 		Debug.Log("current pos is 1");
 	 		
@@ -615,7 +615,7 @@ public class SelectMe : MonoBehaviour {
 	 		
 	 	} //current pos 1
 	 	
-	 	if(CurrentnIndex == 2)
+	 	if(CurrentIndex == 2)
 	 	{
 	 		Debug.Log("current pos is 1");
 	 		iTween.MoveTo(dino2.gameObject, iTween.Hash("x", dino2pos.x, "y", dino2pos.y,"z",dino2pos.z,   "islocal" , true, "time", 3,  "delay", 0.2,"easetype",iTween.EaseType.easeInOutQuint));
@@ -624,7 +624,7 @@ public class SelectMe : MonoBehaviour {
 	 		
 	 	} //current pos 2
 	 	
-	 	if (CurrentnIndex == 3)
+	 	if (CurrentIndex == 3)
 	 	{
 	 		Debug.Log("current pos is 1");
 	 		 			iTween.MoveTo(dino3.gameObject, iTween.Hash("x", dino3pos.x, "y", dino3pos.y,"z",dino3pos.z, "islocal" , true, "time", 3,  "delay", 0.2,"easetype",iTween.EaseType.easeInOutQuint));
@@ -633,7 +633,7 @@ public class SelectMe : MonoBehaviour {
 	 		
 	 	} //current pos 3
 	 	
-	 	if(CurrentnIndex == 4)
+	 	if(CurrentIndex == 4)
 	 	{
 	 		Debug.Log("current pos is 1");
 	 		
@@ -642,7 +642,7 @@ public class SelectMe : MonoBehaviour {
 	 		 		  
 	 	} //current pos 4
 	 	
-	 	if(CurrentnIndex == 5)
+	 	if(CurrentIndex == 5)
 	 	{
 	 		Debug.Log("current pos is 1");
 	 		
@@ -663,7 +663,7 @@ public class SelectMe : MonoBehaviour {
 	void MoveDinoBack()
 	 {
 	 
-		 	if(CurrentnIndex == 4)
+		 	if(CurrentIndex == 4)
 	 		{
 	 			Debug.Log("current pos is 1");
 	 			dinoanim4.animation.Play("run");
@@ -687,7 +687,7 @@ public class SelectMe : MonoBehaviour {
 	 		
 	 	} //current pos 4
 	 	 	
-	 	 	if(CurrentnIndex == 3)
+	 	 	if(CurrentIndex == 3)
 	 		{
 	 			dino3.transform.position = actualDino3Pos;
 	 			dinoanim3.animation.Play("run");
@@ -711,7 +711,7 @@ public class SelectMe : MonoBehaviour {
 	 		
 	 	}	//current pos 3
 	 	
-	 	if(CurrentnIndex == 2)
+	 	if(CurrentIndex == 2)
 	 	{
 	 		dinoanim2.animation.Play("run");
 	 		dino2.transform.position = actualDino2Pos;
@@ -735,7 +735,7 @@ public class SelectMe : MonoBehaviour {
 	 		
 	 	} //current pos 2
 	 		
-	 		if(CurrentnIndex == 1)
+	 		if(CurrentIndex == 1)
 	 	{
 	 		dinoanim1.animation.Play("run");
 	 		dino1.transform.position = actualDino1Pos;
