@@ -130,7 +130,7 @@ public class SelectMe : MonoBehaviour {
 	private Vector2 Buy1Pos = new Vector2(0.125f, 0.12f);
 	private Vector2 Buy2Pos = new Vector2(0.425f, 0.12f);
 	private Vector2 Buy3Pos = new Vector2(0.725f, 0.12f);
-	private Vector2 Dinobackpos = new Vector2(-0.5f,0.82f);
+	private Vector2 Backpos = new Vector2(-0.5f,0.82f);
 	private Vector2 Nextpos = new Vector2(1.5f,0.82f);	
 	private Vector2 Prevpos = new Vector2(-0.4f,0.82f);	
 	private Vector2 Coinspos = new Vector2(-0.4f,0.82f);	
@@ -576,7 +576,7 @@ public class SelectMe : MonoBehaviour {
 	iTween.MoveTo (Buy3.gameObject, iTween.Hash("x", Buy3Pos.x ,	"y", Buy3Pos.y, "time" , 1.9, "delay", 0.1,"easetype", "spring"));   
 	
 	 
-	 	iTween.MoveTo (Back.gameObject, iTween.Hash("x", Dinobackpos.x ,	"y", Dinobackpos.y, "time" , 0.2, "delay", 0.1,"easetype", "spring"));
+	 	iTween.MoveTo (Back.gameObject, iTween.Hash("x", Backpos.x ,	"y", Backpos.y, "time" , 0.2, "delay", 0.1,"easetype", "spring"));
 	 	iTween.MoveTo (PrevButton.gameObject, iTween.Hash("x", Prevpos.x ,	"y", Prevpos.y, "time" , 0.2, "delay", 0.1,"easetype", "spring"));
 	 	iTween.MoveTo (NextButton.gameObject, iTween.Hash("x", Nextpos.x ,	"y", Nextpos.y, "time" , 0.2, "delay", 0.1,"easetype", "spring"));
 	 	iTween.MoveTo (Select.gameObject, iTween.Hash("x", Selectpos.x ,	"y", Selectpos.y, "time" , 0.2, "delay", 0.1,"easetype", "spring"));   
