@@ -593,9 +593,9 @@ public class SelectMe : MonoBehaviour {
 	/// bottom-left corner. On a 1920x1080 screen a 256x57 button becomes 1920*(256/1280)=384 wide
 	/// and 1080*(57/800)=76.95 high.
 	/// </summary>
-	void  GuiTextureSizer ( GUITexture guitextureName,   float textureWidth,   float textureHeight)
+	void  GuiTextureSizer ( GUITexture guiTexture,   float textureWidth,   float textureHeight)
 	{
-		guitextureName.pixelInset = new Rect(0,0,Screen.width * (textureWidth/buildTexPageWidth), Screen.height * (textureHeight/buildTexPageHeight));
+		guiTexture.pixelInset = new Rect(0,0,Screen.width * (textureWidth/buildTexPageWidth), Screen.height * (textureHeight/buildTexPageHeight));
 		
 	}
 	
