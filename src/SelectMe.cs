@@ -262,7 +262,6 @@ public class SelectMe : MonoBehaviour {
 			if(Input.GetMouseButtonDown(0))
 			{	
 				PlayerPrefs.SetString("ComeFrom","Menu");
-				PlayerPrefs.SetString("ComeFrom", "Menu");
 				Application.LoadLevel("Menu");
 			}	
 		} 	//back button
